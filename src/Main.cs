@@ -1,0 +1,159 @@
+using UnityEngine;
+
+/// <summary>
+/// Drives the open vehicle: engine start and stop sounds, and the siren with its effect object.
+/// Other scripts reach it through Instance, which Awake sets.
+/// </summary>
+public class Main : MonoBehaviour
+{
+    public static Main Instance;
+
+    public GameObject[] levels;
+    public GameObject activeLevel;
+
+    public GameObject effect;
+
+    public AudioClip[] levelSoundsOn;
+    public AudioClip[] levelSoundsOff;
+    public AudioClip[] levelSoundsSiren;
+
+    public AudioClip[] engineLoopSounds;
+    public AudioClip[] engineStartSounds;
+    public AudioClip[] engineEndSounds;
+
+    public AudioClip currentLevelSound;
+    public AudioClip currentStartSound;
+    public AudioClip currentEndSound;
+
+    private bool engineStarted;
+    public int levelIndex;
+
+    private bool trinketActive;
+    private float levelSirenTimer;
+    private float currentSirenTimer;
+
+    void Awake ()
+    {
+        Instance = this;
+    }
+
+    void Start ()
+    {
+        Time.timeScale = 1f;
+    }
+
+    void Update ()
+    {
+        if (trinketActive)
+        {
+            // The siren turns itself off once its clip length has run down.
+            currentSirenTimer -= Time.deltaTime;
+
+            if (currentSirenTimer <= 0f)
+            {
+                SwitchOffTrinket();
+            }
+        }
+    }
+
+    public void ToggleEngine()
+    {
+        if (!engineStarted)
+        {
+            engineStarted = true;
+
+            if (trinketActive)
+            {
+                SwitchOffTrinket();
+            }
+
+            SoundPlayer.Instance.PlaySound(currentStartSound);
+            // The start clip's length goes in with the engine loop clip. Both loops use the same
+            // empty key as the siren.
+            SoundPlayer.Instance.PlayLoopSound(currentLevelSound, currentStartSound.length, string.Empty);
+        }
+        else if (engineStarted)
+        {
+            engineStarted = false;
+
+            SoundPlayer.Instance.PlaySound(currentEndSound);
+            SoundPlayer.Instance.StopLoopSound(string.Empty);
+        }
+    }
+
+    public void PlayEffectOn()
+    {
+        // Sounds only play while the engine is off. Any running siren is stopped first.
+        if (!engineStarted)
+        {
+            SwitchOffTrinket();
+
+            SoundPlayer.Instance.PlaySound(levelSoundsOn[levelIndex]);
+        }
+    }
+
+    public void PlayEffectOff()
+    {
+        if (!engineStarted)
+        {
+            SwitchOffTrinket();
+
+            SoundPlayer.Instance.PlaySound(levelSoundsOff[levelIndex]);
+        }
+    }
+
+    public void PlayEffectSiren()
+    {
+        // A new siren needs the timer back at exactly 0, and only SwitchOffTrinket resets it.
+        if (!engineStarted && !trinketActive && currentSirenTimer == 0f)
+        {
+            trinketActive = true;
+
+            SoundPlayer.Instance.PlayLoopSound(levelSoundsSiren[levelIndex], 0f, string.Empty);
+            effect.SetActive(true);
+
+            // For example, a 4 s siren clip keeps the siren and effect on for 4 s.
+            currentSirenTimer = levelSirenTimer;
+        }
+    }
+
+    private void SwitchOffTrinket()
+    {
+        if (trinketActive)
+        {
+            // This stops whatever loop runs under the shared empty key.
+            SoundPlayer.Instance.StopLoopSound(string.Empty);
+
+            trinketActive = false;
+            engineStarted = false;
+            effect.SetActive(false);
+            currentSirenTimer = 0f;
+        }
+    }
+
+    /// <summary>
+    /// levelIndex must be valid for levels and for all six clip arrays.
+    /// </summary>
+    public void LoadLevel(int levelIndex)
+    {
+        this.levelIndex = levelIndex;
+
+        Time.timeScale = 1f;
+        activeLevel = levels[levelIndex];
+        activeLevel.SetActive(true);
+
+        levelSirenTimer = levelSoundsSiren[levelIndex].length;
+        currentLevelSound = engineLoopSounds[levelIndex];
+        currentStartSound = engineStartSounds[levelIndex];
+        currentEndSound = engineEndSounds[levelIndex];
+    }
+
+    public void CloseLevel()
+    {
+        // Stop the siren first so its loop does not keep playing in level select.
+        SwitchOffTrinket();
+
+        SelectLevel.Instance.ShowLevelSelect();
+        activeLevel.SetActive(false);
+    }
+}
