@@ -42,6 +42,11 @@ public class Settings : MonoBehaviour
 
     void Update ()
     {
+        // Unity reports Android's back button as Escape.
+        if (Input.GetKeyDown(KeyCode.Escape))
+        {
+            OnBackButtonPressed();
+        }
     }
 
     public static int GetBestScore()

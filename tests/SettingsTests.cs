@@ -41,4 +41,18 @@ public class SettingsTests : SceneTest
         Settings.ShowInterstitialBanner();
         Assert.Empty(TakeLog());
     }
+
+    [Fact]
+    public void BackLoadsTheMenuFromTheGameAndQuitsFromTheMenu()
+    {
+        scene.Run(1f);
+        Assert.Equal(1, Application.loadedLevel);
+
+        scene.Back();
+        Assert.Equal(0, Application.loadedLevel);
+        Assert.False(Application.quitCalled);
+
+        scene.Back();
+        Assert.True(Application.quitCalled);
+    }
 }
