@@ -60,12 +60,12 @@ public class Main : MonoBehaviour
     {
         if (!engineStarted)
         {
-            engineStarted = true;
-
             if (trinketActive)
             {
                 SwitchOffTrinket();
             }
+
+            engineStarted = true;
 
             SoundPlayer.Instance.PlaySound(currentStartSound);
             // The start clip's length goes in with the engine loop clip. Both loops use the same

@@ -48,4 +48,19 @@ public class SoundTests : SceneTest
         Assert.Equal(new[] { "AudioSource: stop level 2 siren" }, TakeLog());
         Assert.False(scene.effect.activeSelf);
     }
+
+    [Fact]
+    public void EngineStartedOverTheSirenStopsIt()
+    {
+        scene.game.SendMessage("PlayEffectSiren");
+        TakeLog();
+
+        scene.game.SendMessage("ToggleEngine");
+        Assert.Equal(new[] { "AudioSource: stop level 2 siren", "AudioSource: play level 2 start once",
+            "AudioSource: play level 2 engine in a loop after 2 s" }, TakeLog());
+        Assert.False(scene.effect.activeSelf);
+
+        scene.game.SendMessage("ToggleEngine");
+        Assert.Equal(new[] { "AudioSource: play level 2 end once", "AudioSource: stop level 2 engine" }, TakeLog());
+    }
 }
