@@ -39,6 +39,12 @@ public class SpriteBlinker : MonoBehaviour
     {
         if (isStatic)
         {
+            // Blink counts the timer once started. Until then, the start delay is counted here.
+            if (!isStarted)
+            {
+                blinkTimer += Time.deltaTime;
+            }
+
             if (blinkTimer >= startDelay && !isStarted)
             {
                 StartBlink();
