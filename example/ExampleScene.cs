@@ -11,7 +11,7 @@ public class ExampleScene
 {
     public const float FrameTime = 0.125f;
 
-    public readonly List<GameObject> objects = new List<GameObject>();
+    private readonly List<GameObject> objects = new List<GameObject>();
 
     public GameObject game;
     public GameObject ads;
@@ -101,7 +101,7 @@ public class ExampleScene
 
     private void Send(string methodName)
     {
-        foreach (var obj in objects.ToArray())
+        foreach (var obj in objects)
         {
             obj.SendMessage(methodName);
         }
