@@ -150,8 +150,10 @@ public class Main : MonoBehaviour
 
     public void CloseLevel()
     {
-        // Stop the siren first so its loop does not keep playing in level select.
+        // Stop the siren and the engine so that neither loop keeps playing in level select.
         SwitchOffTrinket();
+        engineStarted = false;
+        SoundPlayer.Instance.StopLoopSound(string.Empty);
 
         SelectLevel.Instance.ShowLevelSelect();
         activeLevel.SetActive(false);

@@ -2,7 +2,7 @@ using UnityEngine;
 
 /// <summary>
 /// Fades the sprite alpha from its start value to 0 and back. Static mode starts and stops itself
-/// on its timer.
+/// on its timer, and starts again only with loop.
 /// </summary>
 public class SpriteBlinker : MonoBehaviour
 {
@@ -45,7 +45,7 @@ public class SpriteBlinker : MonoBehaviour
                 blinkTimer += Time.deltaTime;
             }
 
-            if (blinkTimer >= startDelay && !isStarted)
+            if (blinkTimer >= startDelay && !isStarted && !endPlay)
             {
                 StartBlink();
             }

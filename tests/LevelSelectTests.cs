@@ -49,7 +49,7 @@ public class LevelSelectTests : SceneTest
     }
 
     [Fact]
-    public void CloseStopsTheSirenAndShowsTheLevelSelect()
+    public void CloseStopsTheSirenOrEngineAndShowsTheLevelSelect()
     {
         scene.game.SendMessage("LoadLevel1");
         scene.game.SendMessage("PlayEffectSiren");
@@ -60,5 +60,16 @@ public class LevelSelectTests : SceneTest
         Assert.False(scene.effect.activeSelf);
         Assert.False(scene.levels[0].activeSelf);
         AssertShown(MenuState.LevelSelect, 0);
+
+        scene.game.SendMessage("LoadLevel2");
+        scene.game.SendMessage("ToggleEngine");
+        TakeLog();
+        scene.game.SendMessage("CloseLevel");
+        Assert.Equal(new[] { "AudioSource: stop level 2 engine" }, TakeLog());
+
+        // The next level's effects play again.
+        scene.game.SendMessage("LoadLevel3");
+        scene.game.SendMessage("PlayEffectOn");
+        Assert.Equal(new[] { "AudioSource: play level 3 on once" }, TakeLog());
     }
 }

@@ -15,10 +15,13 @@ public class SpriteBlinkerTests
         return sprite;
     }
 
-    [Fact]
-    public void StaticBlinkerWaitsItsDelayThenFadesOutAndBackAndStops()
+    [Theory]
+    [InlineData(false)]
+    [InlineData(true)]
+    public void StaticBlinkerWaitsItsDelayThenFadesOutAndBackAndStops(bool loop)
     {
         var sprite = Blinker(SpriteBlinkerEndAction.SpriteOff);
+        sprite.GetComponent<SpriteBlinker>().loop = loop;
         Time.deltaTime = 0.25f;
 
         for (var frame = 0; frame < 3; frame++)
@@ -41,13 +44,14 @@ public class SpriteBlinkerTests
         Assert.Equal(0f, sprite.alpha);
         Assert.False(sprite.enabled);
 
-        // A static blinker starts again on its timer and fades back up to its start alpha.
+        // Only with loop does it start again on its timer and fade back up to its start alpha.
         for (var frame = 0; frame < 4; frame++)
         {
             sprite.gameObject.SendMessage("Update");
         }
 
-        Assert.Equal(1f, sprite.alpha);
+        Assert.Equal(loop, sprite.enabled);
+        Assert.Equal(loop ? 1f : 0f, sprite.alpha);
     }
 
     [Fact]
