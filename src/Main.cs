@@ -28,7 +28,7 @@ public class Main : MonoBehaviour
     private bool engineStarted;
     public int levelIndex;
 
-    private bool trinketActive;
+    private bool sirenActive;
     private float levelSirenTimer;
     private float currentSirenTimer;
 
@@ -44,14 +44,14 @@ public class Main : MonoBehaviour
 
     void Update ()
     {
-        if (trinketActive)
+        if (sirenActive)
         {
             // The siren turns itself off once its clip length has run down.
             currentSirenTimer -= Time.deltaTime;
 
             if (currentSirenTimer <= 0f)
             {
-                SwitchOffTrinket();
+                SwitchOffSiren();
             }
         }
     }
@@ -60,9 +60,9 @@ public class Main : MonoBehaviour
     {
         if (!engineStarted)
         {
-            if (trinketActive)
+            if (sirenActive)
             {
-                SwitchOffTrinket();
+                SwitchOffSiren();
             }
 
             engineStarted = true;
@@ -86,7 +86,7 @@ public class Main : MonoBehaviour
         // Sounds only play while the engine is off. Any running siren is stopped first.
         if (!engineStarted)
         {
-            SwitchOffTrinket();
+            SwitchOffSiren();
 
             SoundPlayer.Instance.PlaySound(levelSoundsOn[levelIndex]);
         }
@@ -96,7 +96,7 @@ public class Main : MonoBehaviour
     {
         if (!engineStarted)
         {
-            SwitchOffTrinket();
+            SwitchOffSiren();
 
             SoundPlayer.Instance.PlaySound(levelSoundsOff[levelIndex]);
         }
@@ -104,10 +104,10 @@ public class Main : MonoBehaviour
 
     public void PlayEffectSiren()
     {
-        // A new siren needs the timer back at exactly 0, and only SwitchOffTrinket resets it.
-        if (!engineStarted && !trinketActive && currentSirenTimer == 0f)
+        // A new siren needs the timer back at exactly 0, and only SwitchOffSiren resets it.
+        if (!engineStarted && !sirenActive && currentSirenTimer == 0f)
         {
-            trinketActive = true;
+            sirenActive = true;
 
             SoundPlayer.Instance.PlayLoopSound(levelSoundsSiren[levelIndex], 0f, string.Empty);
             effect.SetActive(true);
@@ -117,14 +117,14 @@ public class Main : MonoBehaviour
         }
     }
 
-    private void SwitchOffTrinket()
+    private void SwitchOffSiren()
     {
-        if (trinketActive)
+        if (sirenActive)
         {
             // This stops whatever loop runs under the shared empty key.
             SoundPlayer.Instance.StopLoopSound(string.Empty);
 
-            trinketActive = false;
+            sirenActive = false;
             engineStarted = false;
             effect.SetActive(false);
             currentSirenTimer = 0f;
@@ -151,7 +151,7 @@ public class Main : MonoBehaviour
     public void CloseLevel()
     {
         // Stop the siren and the engine so that neither loop keeps playing in level select.
-        SwitchOffTrinket();
+        SwitchOffSiren();
         engineStarted = false;
         SoundPlayer.Instance.StopLoopSound(string.Empty);
 
